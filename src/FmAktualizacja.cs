@@ -151,6 +151,8 @@ namespace SelroTro.AktualizacjaCennikOferta
         /// </summary>
         private string aktualizujPaczkiRynek(bool czyCennik)
         {
+            // błędne linie poprzedniego pobrania nie mogą się pokazać po przerwanej aktualizacji
+            cennik = null;
             Zwrotnica.ZWMCOnlineCennik ZwrotnicaCennik = new Zwrotnica.ZWMCOnlineCennik();
             ObiektyDanych.CLDostawcaOnLine dostawca =  ObiektyDanych.CLDostawcaOnLine.ZwrocDostawceMPF(-1);
 
@@ -207,9 +209,9 @@ namespace SelroTro.AktualizacjaCennikOferta
             catch (Exception ex)
             { }
             bool last = false;
-            // With fewer lines than one batch, the whole list goes as a single batch that is
+            // With no more lines than one batch, the whole list goes as a single batch that is
             // already marked last.
-            if (iloscDoAkt < iloscWpaczce) { iloscWpaczce = iloscDoAkt; last = true; }
+            if (iloscDoAkt <= iloscWpaczce) { iloscWpaczce = iloscDoAkt; last = true; }
 
             List<string> paczka = new List<string>();
             int indeksPaczki = 1;
@@ -236,12 +238,12 @@ namespace SelroTro.AktualizacjaCennikOferta
                             x = 2;      
                         }
                     result2 = aktualizacja.AktualizujCennikPaczki(dostawca.WS1, dostawca.WS2, dostawca.NrMotonet, dostawca.NrFiks, paczka.ToArray(), czyCennik, x, naglowek, out lp);
-                        // After each send the remaining count drops. Once it is below the batch
-                        // size, the size shrinks to the remainder and the next full batch is
+                        // After each send the remaining count drops. Once it is no more than the
+                        // batch size, the size shrinks to the remainder and the next full batch is
                         // flagged last, so the tail is sent without a separate flush after the
                         // loop.
                         iloscDoAkt -= iloscWpaczce;
-                        if (iloscDoAkt < iloscWpaczce) { iloscWpaczce = iloscDoAkt; last = true; }
+                        if (iloscDoAkt <= iloscWpaczce) { iloscWpaczce = iloscDoAkt; last = true; }
                         indeksPaczki++;
                         // A nonzero result returns at once, so later batches are not sent and
                         // ZapiszLog is not called.

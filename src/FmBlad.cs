@@ -82,12 +82,11 @@ namespace SelroTro.AktualizacjaCennikOferta
 
         private void FmBlad_Load(object sender, EventArgs e)
         {
-            // The loop stops only once i exceeds 100, so up to 101 lines (indices 0 to 100) are
-            // listed.
+            // The loop stops at i = 100, so up to 100 lines (indices 0 to 99) are listed.
             for (int i = 0; i < Bledy.Length; i++)
             {
                 this.labBledy.Text = "";
-                if (i > iloscBledowWyswietl) { break; }
+                if (i >= iloscBledowWyswietl) { break; }
                 bledyLB.Items.Add(Bledy[i]);
             }
             // With more than 100 errors the label reads limit, "(/", total, ")", for example
