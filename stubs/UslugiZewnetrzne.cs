@@ -1,7 +1,7 @@
 // Atrapa: usługa online cennika/oferty i jej klient (zestaw UslugiZewnetrzne), których tu nie ma.
 // Dane usługi leżą w folderze z ustawienia hosta folder_uslugi_cennik_oferta (względem folderu danych hosta):
 // konta.txt (WS1, WS2, NrMotonet, NrFiks, id kontrahenta), ustawienia.txt (minimalny_odstep_sekund),
-// a usługa sama pisze log.txt oraz tabele cennik.txt i oferta.txt.
+// a usługa sama pisze log.txt oraz tabele cennik.txt i oferta.txt (paczki zbiera w pliku .tmp obok tabeli).
 using System;
 using System.Globalization;
 using System.IO;
@@ -42,7 +42,8 @@ namespace SelroTro.UslugiZewnetrzne
         }
 
         /// <summary>
-        /// dopisuje paczkę do tabeli; flaga 0 lub 2 (pierwsza paczka) zaczyna tabelę od nagłówka
+        /// dopisuje paczkę do pliku roboczego; flaga 0 lub 2 (pierwsza paczka) zaczyna go od nagłówka,
+        /// a flaga 1 lub 2 (ostatnia paczka) przenosi go do tabeli
         /// </summary>
         public int AktualizujCennikPaczki(string ws1, string ws2, string nrMotonet, string nrFiks, string[] paczka, bool czyCennik, int flaga, string naglowek, out int lp)
         {
@@ -52,12 +53,18 @@ namespace SelroTro.UslugiZewnetrzne
                 return 3;
             }
             string tabela = Path.Combine(folder, Rodzaj(czyCennik) + ".txt");
+            string robocza = tabela + ".tmp";
             if (flaga == 0 || flaga == 2)
             {
-                File.WriteAllText(tabela, naglowek + Environment.NewLine);
+                File.WriteAllText(robocza, naglowek + Environment.NewLine);
             }
-            File.AppendAllLines(tabela, paczka);
+            File.AppendAllLines(robocza, paczka);
             lp = paczka.Length;
+            if (flaga == 1 || flaga == 2)
+            {
+                File.Copy(robocza, tabela, true);
+                File.Delete(robocza);
+            }
             return 0;
         }
 

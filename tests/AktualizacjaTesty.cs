@@ -44,18 +44,21 @@ namespace SelroTro.AktualizacjaCennikOferta.Testy
             return Pomoc.Pole<string>(okno, "wynikKopiowania");
         }
 
+        // 5 poprawnych artykułów: w paczkach po 2 (2, 2 i ostatnia 1), w jednej paczce 5
+        // (pierwsza i ostatnia) i w 5 paczkach po 1; usługa zapisuje tabelę przy ostatniej paczce
         [Theory]
-        [InlineData(true, "cennik.txt", "indeks\u001Fnazwa\u001Fcena\u001Fwaluta", "A4\u001FŚwieca\u001F3.25\u001FEUR")]
-        [InlineData(false, "oferta.txt", "indeks\u001Fnazwa\u001Fcena\u001Fwaluta\u001Filosc", "A4\u001FŚwieca\u001F3.25\u001FEUR\u001F9")]
-        public void AktualizacjaWysylaWszystkiePoprawneArtykulyWPaczkach(bool czyCennik, string tabela, string naglowek, string linia)
+        [InlineData(true, "cennik.txt", "indeks\u001Fnazwa\u001Fcena\u001Fwaluta", "A4\u001FŚwieca\u001F3.25\u001FEUR", 2)]
+        [InlineData(false, "oferta.txt", "indeks\u001Fnazwa\u001Fcena\u001Fwaluta\u001Filosc", "A4\u001FŚwieca\u001F3.25\u001FEUR\u001F9", 5)]
+        [InlineData(true, "cennik.txt", "indeks\u001Fnazwa\u001Fcena\u001Fwaluta", "A4\u001FŚwieca\u001F3.25\u001FEUR", 1)]
+        public void AktualizacjaWysylaWszystkiePoprawneArtykulyWPaczkach(bool czyCennik, string tabela, string naglowek, string linia, int wPaczce)
         {
             using (FmAktualizacja okno = new FmAktualizacja((object)null))
             {
                 Pomoc.Pole<RadioButton>(okno, "rbCennik").Checked = czyCennik;
+                Zapisz("ustawienia.txt", "akt_cennik_oferta_ilosc_w_paczce=" + wPaczce + "\nfolder_uslugi_cennik_oferta=usluga");
 
                 Assert.Equal("Aktualizacja zakończona pomyślnie", Aktualizuj(okno));
 
-                // 5 poprawnych artykułów w paczkach po 2: 2, 2 i ostatnia 1
                 string[] wyslane = File.ReadAllLines(Path.Combine(dane, "usluga", tabela));
                 Assert.Equal(new[] { "A1", "A2", "A4", "A5", "A6" }, wyslane.Skip(1).Select(l => l.Split('\u001F')[0]));
                 Assert.Equal(naglowek, wyslane[0]);
