@@ -191,7 +191,7 @@ namespace SelroTro.AktualizacjaCennikOferta
             //pobranie cennika ze świata
             cennik = new MotoCls.MCWeryfikacja();
             cennik.Cennik = ZwrotnicaCennik.ZwrocCennikOferte(nrWaluty, waluta, czyCennik, out cennik.ListaBledow);
-            if (cennik.Cennik != null && cennik.Cennik.Length == 0)
+            if (cennik.Cennik == null || cennik.Cennik.Length == 0)
             {
                 return "Błąd pobrania cennika/oferty!";
             }
@@ -336,6 +336,7 @@ namespace SelroTro.AktualizacjaCennikOferta
                     {
                         FmBlad fb = new FmBlad(cennik.ListaBledow);
                         fb.ShowDialog();
+                        fb.Dispose();
                     }
                 }
             }

@@ -56,13 +56,14 @@ namespace SelroTro.AktualizacjaCennikOferta
                     // writer's NewLine.
                     Encoding encoding = Encoding.Default;
                     //(na razie Default, ale kod powinien być ustalony na etapie przechowywania nazwy) 
-                    System.IO.StreamWriter sr = new System.IO.StreamWriter(SaveFileDialog1.FileName, false, encoding);
-                    foreach (string s in Bledy)
+                    using (System.IO.StreamWriter sr = new System.IO.StreamWriter(SaveFileDialog1.FileName, false, encoding))
                     {
-                        sr.Write(s);
-                        sr.Write(sr.NewLine);
+                        foreach (string s in Bledy)
+                        {
+                            sr.Write(s);
+                            sr.Write(sr.NewLine);
+                        }
                     }
-                    sr.Close();
                     MessageBox.Show("Zapis błędów do pliku zakończony powodzeniem. ", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
                 }
