@@ -18,11 +18,11 @@ namespace SelroTro.AktualizacjaCennikOferta
             this.backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
             this.pb = new System.Windows.Forms.PictureBox();
             this.labProces = new System.Windows.Forms.Label();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btZamknij = new System.Windows.Forms.Button();
             this.rbOferta = new System.Windows.Forms.RadioButton();
             this.rbCennik = new System.Windows.Forms.RadioButton();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.button6 = new System.Windows.Forms.Button();
+            this.btAktualizuj = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.pb)).BeginInit();
             this.groupBox1.SuspendLayout();
             this.SuspendLayout();
@@ -54,16 +54,16 @@ namespace SelroTro.AktualizacjaCennikOferta
             this.labProces.TabIndex = 8;
             this.labProces.Text = "label2";
             // 
-            // button2
+            // btZamknij
             // 
-            this.button2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.button2.Location = new System.Drawing.Point(404, 115);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(126, 23);
-            this.button2.TabIndex = 9;
-            this.button2.Text = "Zamknij";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.btZamknij.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btZamknij.Location = new System.Drawing.Point(404, 115);
+            this.btZamknij.Name = "btZamknij";
+            this.btZamknij.Size = new System.Drawing.Size(126, 23);
+            this.btZamknij.TabIndex = 9;
+            this.btZamknij.Text = "Zamknij";
+            this.btZamknij.UseVisualStyleBackColor = true;
+            this.btZamknij.Click += new System.EventHandler(this.btZamknij_Click);
             // 
             // rbOferta
             // 
@@ -100,24 +100,24 @@ namespace SelroTro.AktualizacjaCennikOferta
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "Wybór cenik/oferta";
             // 
-            // button6
+            // btAktualizuj
             // 
-            this.button6.Location = new System.Drawing.Point(15, 63);
-            this.button6.Name = "button6";
-            this.button6.Size = new System.Drawing.Size(170, 25);
-            this.button6.TabIndex = 7;
-            this.button6.Text = "Aktualizuj cennik/ofertę";
-            this.button6.UseVisualStyleBackColor = true;
-            this.button6.Click += new System.EventHandler(this.button6_Click);
+            this.btAktualizuj.Location = new System.Drawing.Point(15, 63);
+            this.btAktualizuj.Name = "btAktualizuj";
+            this.btAktualizuj.Size = new System.Drawing.Size(170, 25);
+            this.btAktualizuj.TabIndex = 7;
+            this.btAktualizuj.Text = "Aktualizuj cennik/ofertę";
+            this.btAktualizuj.UseVisualStyleBackColor = true;
+            this.btAktualizuj.Click += new System.EventHandler(this.btAktualizuj_Click);
             // 
             // FmAktualizacja
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(549, 167);
-            this.Controls.Add(this.button6);
+            this.Controls.Add(this.btAktualizuj);
             this.Controls.Add(this.groupBox1);
-            this.Controls.Add(this.button2);
+            this.Controls.Add(this.btZamknij);
             this.Controls.Add(this.labProces);
             this.Controls.Add(this.pb);
             this.Name = "FmAktualizacja";
@@ -134,10 +134,10 @@ namespace SelroTro.AktualizacjaCennikOferta
         private System.ComponentModel.BackgroundWorker backgroundWorker1;
         private System.Windows.Forms.PictureBox pb;
         private System.Windows.Forms.Label labProces;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button btZamknij;
         private System.Windows.Forms.RadioButton rbOferta;
         private System.Windows.Forms.RadioButton rbCennik;
         private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.Button button6;
+        private System.Windows.Forms.Button btAktualizuj;
     }
 }

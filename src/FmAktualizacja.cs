@@ -70,7 +70,7 @@ namespace SelroTro.AktualizacjaCennikOferta
             //inicjuj dane modułu
             this.KonstruktorModulu();
             // ProgressChanged and RunWorkerCompleted run on the thread that called RunWorkerAsync.
-            // That is the UI thread from button6_Click, so these handlers may set controls
+            // That is the UI thread from btAktualizuj_Click, so these handlers may set controls
             // directly.
             bw.WorkerReportsProgress = true;
             bw.WorkerSupportsCancellation = true;
@@ -351,14 +351,14 @@ namespace SelroTro.AktualizacjaCennikOferta
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void button2_Click(object sender, EventArgs e)
+        private void btZamknij_Click(object sender, EventArgs e)
         {
             this.Close();
         }
         #endregion
 
 
-        private void button6_Click(object sender, EventArgs e)
+        private void btAktualizuj_Click(object sender, EventArgs e)
         {
             labProces.Text = "";
             pb.Visible = true;
