@@ -102,9 +102,6 @@ namespace SelroTro.AktualizacjaCennikOferta
         /// </summary>
         private void FmAktualizacja_Load(object sender, EventArgs e)
         {
-
-            Zwrotnica.ZWMCOnlineCennik ZwrotnicaCennik = new Zwrotnica.ZWMCOnlineCennik();
-            
             pb.Visible = false;
             labProces.Text = "";
         }
@@ -128,8 +125,6 @@ namespace SelroTro.AktualizacjaCennikOferta
         {
 
             BackgroundWorker worker = sender as BackgroundWorker;
-            Zwrotnica.ZWMCOnlineCennik ZwrotnicaCennik = new Zwrotnica.ZWMCOnlineCennik();
-            
             if (worker != null)
             {
                 // The value is a stage code, not a percentage. 2 selects the "update in progress"
@@ -206,7 +201,7 @@ namespace SelroTro.AktualizacjaCennikOferta
             {
                 iloscWpaczce = Int32.Parse(zwrotnicaInne.OdczytajWartoscUstawienia("akt_cennik_oferta_ilosc_w_paczce"));
             }
-            catch (Exception ex)
+            catch (Exception)
             { }
             bool last = false;
             // With no more lines than one batch, the whole list goes as a single batch that is
@@ -280,23 +275,23 @@ namespace SelroTro.AktualizacjaCennikOferta
             
             // ProgressPercentage carries a stage code from 1 to 4. Any other value leaves the
             // label as it is.
-            if (e.ProgressPercentage.ToString() == "1")
+            if (e.ProgressPercentage == 1)
             {
                 labProces.Text = "Trwa walidacja pliku. Proszę czekać.";
             }
             else
             {
-                if (e.ProgressPercentage.ToString() == "2")
+                if (e.ProgressPercentage == 2)
                 {
                     labProces.Text = "Trwa aktualizacja. Proszę czekać.";
                 }
                 else
                 {
-                    if (e.ProgressPercentage.ToString() == "3")
+                    if (e.ProgressPercentage == 3)
                     {
                         labProces.Text = "Trwa pobieranie cennika. Proszę czekać.";
                     }
-                    if (e.ProgressPercentage.ToString() == "4")
+                    if (e.ProgressPercentage == 4)
                     {
                         labProces.Text = "Proszę czekać ...";
                     }
@@ -364,7 +359,7 @@ namespace SelroTro.AktualizacjaCennikOferta
             pb.Visible = true;
             // RunWorkerAsync on a busy worker throws InvalidOperationException. This check means a
             // second click during a run only shows the bar.
-            if (bw.IsBusy != true)
+            if (!bw.IsBusy)
             {
                 bw.RunWorkerAsync();
             }
