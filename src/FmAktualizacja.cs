@@ -8,7 +8,7 @@ namespace SelroTro.AktualizacjaCennikOferta
 {
     public partial class FmAktualizacja : ModulBazowy.FmModulBazowy
     {
-        #region zmenne
+        #region zmienne
         /// <summary>
         /// opisuje źródło logowania
         /// </summary>
@@ -148,17 +148,17 @@ namespace SelroTro.AktualizacjaCennikOferta
         {
             // błędne linie poprzedniego pobrania nie mogą się pokazać po przerwanej aktualizacji
             cennik = null;
-            Zwrotnica.ZWMCOnlineCennik ZwrotnicaCennik = new Zwrotnica.ZWMCOnlineCennik();
+            Zwrotnica.ZWMCOnlineCennik zwrotnicaCennik = new Zwrotnica.ZWMCOnlineCennik();
             ObiektyDanych.CLDostawcaOnLine dostawca =  ObiektyDanych.CLDostawcaOnLine.ZwrocDostawceMPF(-1);
 
             UslugiZewnetrzne.CLAktualizacjaCennikOferta aktualizacja = new UslugiZewnetrzne.CLAktualizacjaCennikOferta();
             //wyodrębnij kontrahenta
             int idKontrToAkt = -1;
-            int result = aktualizacja.OdczytajLog(dostawca.WS1, dostawca.WS2, dostawca.NrMotonet, dostawca.NrFiks, czyCennik, ref idKontrToAkt);
+            int wynikLogu = aktualizacja.OdczytajLog(dostawca.WS1, dostawca.WS2, dostawca.NrMotonet, dostawca.NrFiks, czyCennik, ref idKontrToAkt);
             
             // 0 continues the run. Codes 1 to 3 have their own messages, and any other code gives
             // a generic one.
-            switch (result) {
+            switch (wynikLogu) {
                 case 0:
                     break;
                 case 1:
@@ -170,14 +170,14 @@ namespace SelroTro.AktualizacjaCennikOferta
                 default :
                    return "Odczyt logu zakończony błędem!";
             }
-            //když idKontr == -1 nemáš autorizaci
+            //gdy idKontrToAkt == -1, brak autoryzacji
             if (idKontrToAkt == -1) {
                 return "Błąd autoryzacji kontrahenta!";
             }
             //odczyt waluty podstawowej
             string waluta = string.Empty;
             // A -1 number or an empty currency name stops the run before anything is downloaded.
-            int nrWaluty = ZwrotnicaCennik.ZwrocNrWaluty(idKontrToAkt, out waluta);
+            int nrWaluty = zwrotnicaCennik.ZwrocNrWaluty(idKontrToAkt, out waluta);
             if (nrWaluty == -1 || string.IsNullOrEmpty(waluta))
             {
                 return "Błąd z podstawową walutą kontrahenta!";
@@ -185,12 +185,12 @@ namespace SelroTro.AktualizacjaCennikOferta
 
             //pobranie cennika ze świata
             cennik = new MotoCls.MCWeryfikacja();
-            cennik.Cennik = ZwrotnicaCennik.ZwrocCennikOferte(nrWaluty, waluta, czyCennik, out cennik.ListaBledow);
+            cennik.Cennik = zwrotnicaCennik.ZwrocCennikOferte(nrWaluty, waluta, czyCennik, out cennik.ListaBledow);
             if (cennik.Cennik == null || cennik.Cennik.Length == 0)
             {
                 return "Błąd pobrania cennika/oferty!";
             }
-            int result2 = -1;
+            int wynikPaczki = -1;
             int iloscDoAkt = cennik.Cennik.Length;
             //Pobranie parametrów modułu 
             Zwrotnica.ZWInne zwrotnicaInne = new Zwrotnica.ZWInne();
@@ -220,19 +220,19 @@ namespace SelroTro.AktualizacjaCennikOferta
                     // Batch flag: 0 first, -1 middle, 1 last, 2 first and last at once. With 25000
                     // lines and batches of 10000, the calls send 10000 (0), 10000 (-1) and 5000
                     // (1).
-                    int x = -1;
+                    int flagaPaczki = -1;
                     if(indeksPaczki == 1)
                     {
-                        x = 0;
+                        flagaPaczki = 0;
                     }
                     if (last) {
-                        x = 1; 
+                        flagaPaczki = 1; 
                     }
                         if (indeksPaczki == 1 && last)
                         {
-                            x = 2;      
+                            flagaPaczki = 2;      
                         }
-                    result2 = aktualizacja.AktualizujCennikPaczki(dostawca.WS1, dostawca.WS2, dostawca.NrMotonet, dostawca.NrFiks, paczka.ToArray(), czyCennik, x, naglowek, out lp);
+                    wynikPaczki = aktualizacja.AktualizujCennikPaczki(dostawca.WS1, dostawca.WS2, dostawca.NrMotonet, dostawca.NrFiks, paczka.ToArray(), czyCennik, flagaPaczki, naglowek, out lp);
                         // After each send the remaining count drops. Once it is no more than the
                         // batch size, the size shrinks to the remainder and the next full batch is
                         // flagged last, so the tail is sent without a separate flush after the
@@ -242,7 +242,7 @@ namespace SelroTro.AktualizacjaCennikOferta
                         indeksPaczki++;
                         // A nonzero result returns at once, so later batches are not sent and
                         // ZapiszLog is not called.
-                        switch (result2)
+                        switch (wynikPaczki)
                         {
                             case 0: break;
                             case 1: return "Aktualizacja zakończona błędem: Błąd podczas kasowaniu tableli";

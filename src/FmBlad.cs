@@ -42,26 +42,26 @@ namespace SelroTro.AktualizacjaCennikOferta
         {
             try
             {
-                SaveFileDialog SaveFileDialog1 = new SaveFileDialog();
-                SaveFileDialog1.RestoreDirectory = true;
-                SaveFileDialog1.AddExtension = true;
-                SaveFileDialog1.DefaultExt = "txt";
-                SaveFileDialog1.Filter = "Pliki txt (*.txt)|*.txt";
-                SaveFileDialog1.FileName = "ZapisBledow";
+                SaveFileDialog saveFileDialog = new SaveFileDialog();
+                saveFileDialog.RestoreDirectory = true;
+                saveFileDialog.AddExtension = true;
+                saveFileDialog.DefaultExt = "txt";
+                saveFileDialog.Filter = "Pliki txt (*.txt)|*.txt";
+                saveFileDialog.FileName = "ZapisBledow";
 
-                if (SaveFileDialog1.ShowDialog() == DialogResult.OK)
+                if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     // Encoding.Default is the system ANSI code page, so characters outside it are
                     // replaced in the file. The file is overwritten, and each error ends with the
                     // writer's NewLine.
                     Encoding encoding = Encoding.Default;
                     //(na razie Default, ale kod powinien być ustalony na etapie przechowywania nazwy) 
-                    using (System.IO.StreamWriter sr = new System.IO.StreamWriter(SaveFileDialog1.FileName, false, encoding))
+                    using (System.IO.StreamWriter sw = new System.IO.StreamWriter(saveFileDialog.FileName, false, encoding))
                     {
                         foreach (string s in Bledy)
                         {
-                            sr.Write(s);
-                            sr.Write(sr.NewLine);
+                            sw.Write(s);
+                            sw.Write(sw.NewLine);
                         }
                     }
                     MessageBox.Show("Zapis błędów do pliku zakończony powodzeniem. ", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -68,7 +68,7 @@ namespace SelroTro.AktualizacjaCennikOferta
             this.Controls.Add(this.btZamknij);
             this.Name = "FmListaUzytkownikow";
             this.Text = "Lista użytkowników";
-            this.Load += new System.EventHandler(this.fmListaUzytkownikow_Load);
+            this.Load += new System.EventHandler(this.FmListaUzytkownikow_Load);
             this.ResumeLayout(false);
         }
 

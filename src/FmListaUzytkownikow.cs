@@ -41,22 +41,22 @@ namespace SelroTro.AktualizacjaCennikOferta
             this.Close();
         }
 
-        private void fmListaUzytkownikow_Load(object sender, EventArgs e)
+        private void FmListaUzytkownikow_Load(object sender, EventArgs e)
         {
             this.lvListaUzytkownikow.BeginUpdate();
             // Every table column after the first becomes a subitem, whether or not a header exists
             // for it.
-            int licznik = dt.Columns.Count;
+            int iloscKolumn = dt.Columns.Count;
             foreach (DataRow wiersz in this.dt.Rows)
             {
                 Komponenty.TreeList.ContainerListViewItem lvitem = new Komponenty.TreeList.ContainerListViewItem(wiersz[0].ToString());
-                for (int i = 1; i < licznik; i++)
+                for (int i = 1; i < iloscKolumn; i++)
                 {
-                    Komponenty.TreeList.ContainerListViewSubItem item1 = new Komponenty.TreeList.ContainerListViewSubItem(i - 1);
+                    Komponenty.TreeList.ContainerListViewSubItem lvsubitem = new Komponenty.TreeList.ContainerListViewSubItem(i - 1);
                     // ToString on a DBNull cell gives an empty string, so null values show as
                     // blank.
-                    item1.Text = wiersz[i].ToString();
-                    lvitem.SubItems.Add(item1);
+                    lvsubitem.Text = wiersz[i].ToString();
+                    lvitem.SubItems.Add(lvsubitem);
                 }
                 this.lvListaUzytkownikow.Items.Add(lvitem);
             }
